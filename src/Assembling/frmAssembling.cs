@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using SollaVia.DataAccess.DataService;
+using Gm_WMS.DataAccess.DataService;
 using Stone.Entity;
 using Stone.Common;
 

@@ -1,10 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Stone.UI;
 
 using Stone.Entity;
-using SollaVia.DataAccess.DataService;
+using Gm_WMS.DataAccess.DataService;
 using Stone.WinBiz.BasicData;
 
 namespace Stone.WinModule.BasicData
@@ -115,6 +114,12 @@ namespace Stone.WinModule.BasicData
             else if (f_base.type == "FGPartSuffix")
             {
                 frmFGPartSuffixDetail f = new frmFGPartSuffixDetail();
+                f.m_Base = f_base;
+                return f;
+            }
+            else if (f_base.type == "Product")
+            {
+                frmProductDetail f = new frmProductDetail();
                 f.m_Base = f_base;
                 return f;
             }

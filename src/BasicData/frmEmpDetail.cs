@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Stone.Common;
 using Stone.WinBiz;
 using Stone.WinBiz.BasicData;
-using Stone.WinForm;
 
 namespace Stone.WinModule.BasicData
 {

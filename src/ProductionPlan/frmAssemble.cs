@@ -14,7 +14,7 @@ namespace Stone.WinModule.ProductionPlan
     /// <summary>
     /// 打印装配单
     /// </summary>
-    public class frmAssemble : BasicData.frmBaseMain
+    public class frmAssemble : frmBaseMain
     {
         #region -- Controls (Designer) --
         private CheckBox txtIsPrint;

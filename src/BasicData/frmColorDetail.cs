@@ -1,0 +1,6 @@
+namespace Stone.WinModule.BasicData
+{
+    public class frmColorDetail : frmBaseMainDetail
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Stone.WinModule.BasicData
+{
+    public class frmPart_ValidityDaysDetail : frmBaseMainDetail
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Stone.WinModule.BasicData
+{
+    public class frmProdnoRule1Detail : frmBaseMainDetail
+    {
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Stone.WinModule.Tests
+{
+    /// <summary>
+    /// Test helpers: a fresh database, the main window's menu, and answers to modal dialogs
+    /// (a WinForms timer ticks inside the modal loop and acts on the dialog as a user would).
+    /// </summary>
+    public static class Ui
+    {
+        public static void ResetDb()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shopfloor.db");
+            if (File.Exists(file)) File.Delete(file);
+        }
+
+        /// <summary>Clicks a menu item of the main window and returns the form it opened.</summary>
+        public static T Open<T>(frmMain main, string menu, string item) where T : Form
+        {
+            if (!main.Visible) main.Show();
+            ToolStripMenuItem top = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == menu);
+            top.DropDownItems.Cast<ToolStripItem>().First(m => m.Text == item).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Answers the next modal dialogs in order: each action gets the newest open form that
+        /// was not open before and returns once it has answered it.
+        /// </summary>
+        public static List<string> Answer(params Action<Form>[] actions)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(actions);
+            Timer timer = new Timer { Interval = 150 };
+            timer.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !before.Contains(x) && x.Modal && x.Visible);
+                if (f == null) return;
+                if (queue.Count == 0) { timer.Stop(); return; }
+                before.Add(f);
+                seen.Add(Text(f));
+                queue.Dequeue()(f);
+                if (queue.Count == 0) timer.Stop();
+            };
+            timer.Start();
+            return seen;
+        }
+
+        /// <summary>The text a dialog shows (message box text, else the form's caption).</summary>
+        public static string Text(Form f)
+        {
+            FieldInfo field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field != null ? (string)field.GetValue(f) : f.Text;
+        }
+
+        public static void Ok(Form f) { f.DialogResult = DialogResult.OK; }
+        public static void Yes(Form f) { f.DialogResult = DialogResult.Yes; }
+        public static void No(Form f) { f.DialogResult = DialogResult.No; }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+    }
+}
