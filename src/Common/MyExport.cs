@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -28,19 +30,16 @@ namespace Stone.Common
             IWorkbook book = new HSSFWorkbook();
             ISheet sheet = book.CreateSheet("Sheet1");
             IRow header = sheet.CreateRow(0);
-            int c = 0;
-            DataGridViewColumn col = dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            while (col != null)
+            List<DataGridViewColumn> cols = dgv.Columns.Cast<DataGridViewColumn>().Where(col => col.Visible).OrderBy(col => col.DisplayIndex).ToList();
+            for (int c = 0; c < cols.Count; c++)
             {
-                header.CreateCell(c).SetCellValue(col.HeaderText);
+                header.CreateCell(c).SetCellValue(cols[c].HeaderText);
                 for (int r = 0; r < dgv.Rows.Count; r++)
                 {
                     IRow row = sheet.GetRow(r + 1) ?? sheet.CreateRow(r + 1);
-                    object value = dgv.Rows[r].Cells[col.Index].Value;
+                    object value = dgv.Rows[r].Cells[cols[c].Index].Value;
                     row.CreateCell(c).SetCellValue(value == null ? "" : value.ToString());
                 }
-                col = dgv.Columns.GetNextColumn(col, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-                c++;
             }
             using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {

@@ -15,6 +15,8 @@ namespace Stone.WinModule.Tests
     /// </summary>
     public static class Ui
     {
+        public static Exception Failure;
+
         public static void ResetDb()
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shopfloor.db");
@@ -48,7 +50,17 @@ namespace Stone.WinModule.Tests
                 if (queue.Count == 0) { timer.Stop(); return; }
                 before.Add(f);
                 seen.Add(Text(f));
-                queue.Dequeue()(f);
+                try
+                {
+                    queue.Dequeue()(f);
+                }
+                catch (Exception ex)
+                {
+                    // An assertion that fails inside a dialog closes it; UiTest.Dispose fails the test.
+                    if (Failure == null) Failure = ex;
+                    queue.Clear();
+                    f.Close();
+                }
                 if (queue.Count == 0) timer.Stop();
             };
             timer.Start();
@@ -66,9 +78,43 @@ namespace Stone.WinModule.Tests
         public static void Yes(Form f) { f.DialogResult = DialogResult.Yes; }
         public static void No(Form f) { f.DialogResult = DialogResult.No; }
 
+        /// <summary>Answers a file dialog: types the path as the file name and clicks Save / Open.</summary>
+        public static Action<Form> FileName(string path)
+        {
+            return f =>
+            {
+                f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = path;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        /// <summary>Double-clicks a grid row as a user would.</summary>
+        public static void DoubleClick(DataGridView dgv, int row)
+        {
+            dgv.Rows[row].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, row) });
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
+        }
+    }
+
+    /// <summary>
+    /// Base of the UI tests: after each test, closes the forms it left open and fails the test
+    /// when an assertion failed inside a dialog.
+    /// </summary>
+    public abstract class UiTest : IDisposable
+    {
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+            Exception failure = Ui.Failure;
+            Ui.Failure = null;
+            if (failure != null) throw failure;
         }
     }
 }

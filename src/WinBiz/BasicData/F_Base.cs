@@ -30,11 +30,20 @@ namespace Stone.WinBiz.BasicData
         }
 
         /// <summary>
-        /// 把数据显示到表格：只显示定义的列，按定义的顺序和标题
+        /// 把数据显示到表格：只显示定义的列，按定义的顺序和标题（表格重新生成列时再设一次）
         /// </summary>
         public virtual void GetView(DataGridView dgv)
         {
+            dgv.DataBindingComplete -= SetColumns;
+            dgv.DataBindingComplete += SetColumns;
             dgv.DataSource = dtData;
+            SetColumns(dgv, null);
+            MyGridViewStyle.SetDataGridRowNumber(dgv);
+        }
+
+        private void SetColumns(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
             foreach (DataGridViewColumn col in dgv.Columns)
                 col.Visible = false;
             for (int i = 0; i < Columns.GetLength(0); i++)
@@ -45,7 +54,6 @@ namespace Stone.WinBiz.BasicData
                 dgv.Columns[Columns[i, 0]].DisplayIndex = i;
             }
             MyGridViewStyle.GetGridViewState(dgv, Title);
-            MyGridViewStyle.SetDataGridRowNumber(dgv);
         }
     }
 }
