@@ -56,7 +56,8 @@ namespace Stone.WinModule.JisData
             btnPrint = CreateButton("打印序列单", 4);
             btnPrint.Click += new EventHandler(btnPrint_Click);
 
-            dgrdView.CellClick += new DataGridViewCellEventHandler(dgrdView_CellClick);
+            // On mouse up: Mono raises CellClick on mouse down and then selects only the clicked row.
+            dgrdView.CellMouseUp += new DataGridViewCellMouseEventHandler(dgrdView_CellClick);
 
             // UpdateTime is in minutes and Interval is in milliseconds, so 5 gives 300000. A value
             // below 1 minute gives an Interval of 0, which the Timer rejects.
@@ -408,7 +409,7 @@ namespace Stone.WinModule.JisData
             }
         }
 
-        void dgrdView_CellClick(object sender, DataGridViewCellEventArgs e)
+        void dgrdView_CellClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             try
             {

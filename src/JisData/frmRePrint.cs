@@ -1,9 +1,26 @@
+using System;
 using System.Windows.Forms;
 
 namespace Stone.WinModule.JisData
 {
-    public class frmRePrint : Form
+    /// <summary>
+    /// 补打序列单：在 chkList 中勾选要补打的位置
+    /// </summary>
+    public partial class frmRePrint : Form
     {
-        public CheckedListBox chkList = new CheckedListBox();
+        public frmRePrint()
+        {
+            InitializeComponent();
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+        }
     }
 }
