@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Stone.WinModule.Tests
 {
-    public class JisTests
+    public class JisTests : UiTest
     {
         static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
         static readonly LocalDBService Db = new LocalDBService();
