@@ -14,7 +14,7 @@ namespace Stone.WinModule.Tests
     /// The ten detail forms F_Factory names. Fields are written "column=value;..."; the control of a
     /// column is "txt" + the column with its first letter upper-cased; a check box takes 1/0.
     /// </summary>
-    public class DetailFormsTests
+    public class DetailFormsTests : UiTest
     {
         [Theory]
         [InlineData("Appconfig", "frmAppconfigDetail", "系统参数", "Code=9_001;Value=4", "Value=6")]
