@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Stone.WinModule.Tests
 {
-    public class QualityReportTests
+    public class QualityReportTests : UiTest
     {
         private static void AddQuality(string productionNumber, string description, string state)
         {
@@ -84,14 +84,8 @@ namespace Stone.WinModule.Tests
             Assert.Equal("记录数：3", frm.lblStateRecord.Text);
             Assert.NotNull(frm.dgrdView.ContextMenuStrip);
 
-            // 导出: Mono's save dialog is a managed form, answered by typing the path and clicking save.
             string file = Path.Combine(Path.GetTempPath(), "report2_" + Guid.NewGuid().ToString("N") + ".xls");
-            var seen = Ui.Answer(f =>
-            {
-                ComboBox box = All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                box.Text = file;
-                All(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            }, Ui.Ok);
+            var seen = Ui.Answer(Ui.FileName(file), Ui.Ok);
             frm.tlbOutPut.PerformClick();
             Assert.Equal("导出成功！", seen.Last());
 
@@ -107,9 +101,20 @@ namespace Stone.WinModule.Tests
             main.Close();
         }
 
-        private static Control[] All(Control parent)
+        [Theory]
+        [InlineData("质量", "质量采集", typeof(frmViewQuality))]
+        [InlineData("装配", "装配看板", typeof(Stone.WinModule.Assembling.frmAssembling))]
+        public void StationScreenOpensFromTheMenuWithoutAnError(string menu, string item, Type screen)
         {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
+            Ui.ResetDb();
+            frmMain main = new frmMain();
+            main.Show();
+            var seen = Ui.Answer(Ui.Ok);
+            ToolStripMenuItem top = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == menu);
+            top.DropDownItems.Cast<ToolStripItem>().First(m => m.Text == item).PerformClick();
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType() == screen && f.Visible);
+            Assert.Empty(seen);
         }
     }
 }

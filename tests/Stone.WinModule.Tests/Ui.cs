@@ -16,6 +16,7 @@ namespace Stone.WinModule.Tests
     public static class Ui
     {
         public static Exception Failure;
+        public static List<Timer> Timers = new List<Timer>();
 
         public static void ResetDb()
         {
@@ -43,6 +44,7 @@ namespace Stone.WinModule.Tests
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Queue<Action<Form>> queue = new Queue<Action<Form>>(actions);
             Timer timer = new Timer { Interval = 150 };
+            Timers.Add(timer);
             timer.Tick += delegate
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !before.Contains(x) && x.Modal && x.Visible);
@@ -110,6 +112,9 @@ namespace Stone.WinModule.Tests
     {
         public void Dispose()
         {
+            foreach (Timer t in Ui.Timers)
+                t.Stop();
+            Ui.Timers.Clear();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Close();
             Exception failure = Ui.Failure;
