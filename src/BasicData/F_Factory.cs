@@ -123,6 +123,12 @@ namespace Stone.WinModule.BasicData
                 f.m_Base = f_base;
                 return f;
             }
+            else if (f_base.type == "Emp")
+            {
+                frmEmpDetail f = new frmEmpDetail();
+                f.m_Base = f_base;
+                return f;
+            }
             else
                 throw new Exception("未找到定义的明细窗口");
         }

@@ -1,5 +1,8 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Windows.Forms;
+using NPOI.SS.UserModel;
 using Stone.Entity;
 
 namespace Stone.WinBiz.BasicData
@@ -29,7 +32,32 @@ namespace Stone.WinBiz.BasicData
         /// </summary>
         public void InputDataNew(string fileName, Label lblState)
         {
-            throw new NotImplementedException();
+            IWorkbook book;
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            {
+                book = WorkbookFactory.Create(fs);
+            }
+            ISheet sheet = book.GetSheetAt(0);
+            IRow head = sheet.GetRow(0);
+            DataFormatter formatter = new DataFormatter();
+            DataTable table = m_Entity.Table;
+            int count = 0;
+            for (int i = 1; i <= sheet.LastRowNum; i++)
+            {
+                IRow row = sheet.GetRow(i);
+                if (row == null) continue;
+                // 第一行是列名，按列名写入 t_TTZ_Data
+                DataRow dr = table.NewRow();
+                foreach (ICell cell in head.Cells)
+                {
+                    string value = formatter.FormatCellValue(row.GetCell(cell.ColumnIndex));
+                    if (value != "") dr[cell.StringCellValue.Trim()] = value;
+                }
+                m_Entity.Add(dr);
+                count++;
+                lblState.Text = count.ToString();
+                Application.DoEvents();
+            }
         }
     }
 }
