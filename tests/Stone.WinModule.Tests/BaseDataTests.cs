@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Stone.WinModule.Tests
 {
-    public class BaseDataTests
+    public class BaseDataTests : UiTest
     {
         static DataTable Rows(string table)
         {
@@ -129,8 +129,7 @@ namespace Stone.WinModule.Tests
             List<string> picker = null;
             Ui.Answer(d =>
             {
-                picker = Ui.Answer(p => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(((frmBaseMain)p).dgrdView, new object[] { new DataGridViewCellEventArgs(0, 1) }));
+                picker = Ui.Answer(p => Ui.DoubleClick(((frmBaseMain)p).dgrdView, 1));
                 Ui.Find<Control>(d, "txtDepCode").Controls.OfType<Button>().First().PerformClick();
                 Fill(d, "txtCode=E1;txtName=张三");
                 Save(d);
@@ -165,12 +164,7 @@ namespace Stone.WinModule.Tests
 
             frmMain main = new frmMain();
             frmTTZ_Data frm = Ui.Open<frmTTZ_Data>(main, "基础数据", "TTZ数据");
-            // Mono's file dialog: type the path into the file name box and click Open
-            List<string> seen = Ui.Answer(f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            }, Ui.Ok);
+            List<string> seen = Ui.Answer(Ui.FileName(file), Ui.Ok);
             frm.tlbInput.PerformClick();
             Assert.Equal(new[] { "选择要导入的文件", "数据导入成功！" }, seen);
             Assert.Equal("3", Ui.Find<Label>(frm, "lblState").Text);

@@ -20,8 +20,16 @@ namespace Stone.WinModule.Tests
 
         public static void ResetDb()
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shopfloor.db");
-            if (File.Exists(file)) File.Delete(file);
+            // A fresh database, no saved column layout, and Mono's file dialog without a remembered
+            // folder (a folder that is gone makes it show a message first).
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+            foreach (string file in new[] {
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shopfloor.db"),
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Stone.WinModule", "GridViewState.xml"),
+                Path.Combine(home, ".mono", "mwf_config") })
+            {
+                if (File.Exists(file)) File.Delete(file);
+            }
         }
 
         /// <summary>Clicks a menu item of the main window and returns the form it opened.</summary>
