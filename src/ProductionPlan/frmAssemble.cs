@@ -307,8 +307,6 @@ namespace Stone.WinModule.ProductionPlan
             // 
             // frmAssemble
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.ClientSize = new System.Drawing.Size(881, 562);
             this.Controls.Add(this.txtIsPrint);
             this.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "frmAssemble";

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using Stone.Common;
 using Stone.Entity;
 using Stone.WinBiz.BasicData;
 
@@ -32,11 +34,19 @@ namespace Stone.WinBiz.ProductionPlan
         }
 
         /// <summary>
-        /// 打印装配单
+        /// 打印装配单：单据号，其后按要货时间每行一条（排序号、生产号、零件号、描述、车型）
         /// </summary>
         public static void Print(DataTable dt, string billNo)
         {
-            throw new NotImplementedException();
+            List<string> lines = new List<string>();
+            lines.Add("单据号：" + billNo);
+            lines.Add("排序号  生产号  零件号  描述  车型");
+            foreach (DataRow dr in dt.Select("", "[assemblyDate] asc"))
+            {
+                lines.Add(dr["sequenceNumber"] + "  " + dr["productionNumber"] + "  " + dr["itemNumber"] + "  "
+                    + dr["description"] + "  " + dr["CarModelCode"]);
+            }
+            MyPrint.Print("装配序列单", lines);
         }
     }
 }

@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using Gm_WMS.DataAccess.DataService;
+using Stone.Common;
+using Stone.Entity;
+using Stone.WinBiz.SystemData;
 
 namespace Stone.WinBiz.ProductionPlan
 {
@@ -8,9 +12,67 @@ namespace Stone.WinBiz.ProductionPlan
     /// </summary>
     public class F_Plan
     {
+        /// <summary>
+        /// 在一个事务中发布：单据号为 yyyyMMdd + 当天 3 位流水号；dtMajor 每行写一行 t_JIS_Assemble，
+        /// dtAll 写入零件清单 t_JIS_List，并从 t_Edi_Planned 中删除 dtAll 的行。
+        /// </summary>
         public static void ReleasePlan(DataTable dtMajor, DataTable dtAll)
         {
-            throw new NotImplementedException();
+            string date = MyDateTime.GetServerDateTime().ToString("yyyyMMdd");
+            LocalDBService db = new LocalDBService();
+            try
+            {
+                db.BeginTrans();
+
+                string BillNo = date + F_BillNo.GetBillNo(db, date, 3);
+
+                Entity_t_JIS_Assemble assemble = new Entity_t_JIS_Assemble(db);
+                DataTable dtAssemble = assemble.Table;
+                foreach (DataRow dr in dtMajor.Rows)
+                {
+                    DataRow drNew = dtAssemble.NewRow();
+                    foreach (DataColumn col in dtMajor.Columns)
+                    {
+                        if (col.ColumnName != "ID" && dtAssemble.Columns.Contains(col.ColumnName))
+                            drNew[col.ColumnName] = dr[col];
+                    }
+                    drNew["BillNo"] = BillNo;
+                    drNew["IsPrint"] = 0;
+                    drNew["IsAssemble"] = 0;
+                    drNew["IsInsert"] = 0;
+                    drNew["IsScan"] = 0;
+                    drNew["IsCheck"] = 0;
+                    drNew["IsOnline"] = 0;
+                    assemble.Add(drNew);
+                }
+
+                Entity_t_JIS_List list = new Entity_t_JIS_List(db);
+                DataTable dtList = list.Table;
+                foreach (DataRow dr in dtAll.Rows)
+                {
+                    DataRow drNew = dtList.NewRow();
+                    foreach (DataColumn col in dtAll.Columns)
+                    {
+                        if (col.ColumnName != "ID" && dtList.Columns.Contains(col.ColumnName))
+                            drNew[col.ColumnName] = dr[col];
+                    }
+                    drNew["BillNo"] = BillNo;
+                    list.Add(drNew);
+
+                    db.Exec_NonQuery("delete from [t_Edi_Planned] where [ID]=@p0", dr["ID"]);
+                }
+
+                db.Commit();
+            }
+            catch
+            {
+                db.Rollback();
+                throw;
+            }
+            finally
+            {
+                db.EndTrans();
+            }
         }
     }
 }
