@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Stone.WinModule.Tests
 {
-    public class PlanTests
+    public class PlanTests : UiTest
     {
         // Unique per run: other developers print to the same PDF folder.
         static readonly string Run = DateTime.Now.ToString("HHmmssfff");
