@@ -11,6 +11,7 @@ create table [t_ModunoABase] ( [ID] int identity(1,1) primary key, [Moduno] nvar
 create table [t_ModunoMBase] ( [ID] int identity(1,1) primary key, [Moduno] nvarchar(50), [Cartype] nvarchar(50), [Description] nvarchar(200), [Voided] bit not null default 0, [sysdtm] datetime );
 create table [t_ProdnoRule] ( [ID] int identity(1,1) primary key, [cartype] nvarchar(50), [ruletype] nvarchar(50), [code] nvarchar(50), [value] nvarchar(100), [groups] nvarchar(50), [sort] int, [FL] bit not null default 0, [FR] bit not null default 0, [RL] bit not null default 0, [RR] bit not null default 0 );
 create table [t_ProdnoBase] ( [ID] int identity(1,1) primary key, [Prodno] nvarchar(50), [Cartype] nvarchar(50), [Description] nvarchar(200), [Voided] bit not null default 0 );
+create view [v_ProdnoBase] as select [ID], [Prodno] as [Code], [Prodno], [Cartype], [Description], [Voided] from [t_ProdnoBase];
 create table [t_Emp] ( [ID] int identity(1,1) primary key, [DepCode] nvarchar(50), [Code] nvarchar(50), [Name] nvarchar(100), [Memo] nvarchar(200) );
 create table [t_TTZ_Rule] ( [ID] int identity(1,1) primary key, [Code] nvarchar(50), [cartype] nvarchar(50), [Name] nvarchar(100), [Memo] nvarchar(200) );
 create table [t_TTZ_Data] ( [ID] int identity(1,1) primary key, [ProductionNo] nvarchar(50), [CarType] nvarchar(50), [Purpose] nvarchar(100), [UserName] nvarchar(50), [AddTime] datetime default getdate() );
@@ -21,7 +22,7 @@ insert into [t_Sys_Appconfig] ([Code],[Value]) values ('1046_001','4');
 insert into [t_Sys_Appconfig] ([Code],[Value]) values ('1046_002','4');
 create table [t_OptionBOM] ( [ID] int identity(1,1) primary key, [Code] nvarchar(50), [ChildCode] nvarchar(50), [Qty] int, [Memo] nvarchar(200) );
 create table [t_Bom] ( [ID] int identity(1,1) primary key, [CarModelCode] nvarchar(50), [VerCode] nvarchar(50), [ParentCode] nvarchar(50), [IsKey] int not null default 0, [AssyStationCode] nvarchar(50), [ChildCode] nvarchar(50), [Qty] int, [Deploy] nvarchar(100), [Feature] nvarchar(100), [BarCode] nvarchar(100), [Sort] int );
-create view [v_Bom] as select b.[ID], b.[CarModelCode], b.[VerCode], b.[ParentCode], b.[IsKey], b.[AssyStationCode], b.[ChildCode], p.[Name] as [ChildName], b.[Qty], b.[Deploy], b.[Feature], b.[BarCode], b.[Sort] from [t_Bom] b left join [t_Product] p on b.[ChildCode] = p.[Code];
+create view [v_Bom] as select b.[ID], b.[ParentCode] as [Code], b.[CarModelCode], b.[VerCode], b.[ParentCode], b.[IsKey], b.[AssyStationCode], b.[ChildCode], p.[Name] as [ChildName], b.[Qty], b.[Deploy], b.[Feature], b.[BarCode], b.[Sort] from [t_Bom] b left join [t_Product] p on b.[ChildCode] = p.[Code];
 create table [t_ColorPart] ( [ID] int identity(1,1) primary key, [ColorCode] nvarchar(50), [Code] nvarchar(50) );
 create table [t_Part_ValidityDays] ( [ID] int identity(1,1) primary key, [Code] nvarchar(50), [ValidityDays] int );
 create table [t_FGPartSuffix] ( [ID] int identity(1,1) primary key, [Code] nvarchar(50), [Name] nvarchar(100) );

@@ -96,6 +96,22 @@ namespace Stone.WinModule.Tests
             f.Close();
         }
 
+        [Theory]
+        [InlineData("产品号", "t_ProdnoBase", "Prodno")]
+        [InlineData("BOM", "t_Bom", "ParentCode")]
+        public void QuickSearchFindsRowsByTheirCode(string menu, string table, string column)
+        {
+            Ui.ResetDb();
+            new LocalDBService().Exec_NonQuery("insert into [" + table + "] ([" + column + "]) values ('A100'),('B200')");
+            frmMain main = new frmMain();
+            frmBaseMain list = Ui.Open<frmBaseMain>(main, "基础数据", menu);
+            var seen = Ui.Answer(Ui.Ok);
+            list.txtCode.Text = "B2";
+            list.btnSerach.PerformClick();
+            Assert.Empty(seen);
+            Assert.Equal("B200", list.dgrdView.Rows.Cast<DataGridViewRow>().Single().Cells[column].Value);
+        }
+
         static F_Base Fresh(string type)
         {
             Ui.ResetDb();

@@ -12,7 +12,7 @@ namespace Stone.WinBiz.BasicData
             type = "ProdnoBase";
             Title = "产品号";
             m_Entity = new Entity_t_ProdnoBase();
-            ViewName = "t_ProdnoBase";
+            ViewName = "v_ProdnoBase";
             Columns = new string[,] {
                 { "Prodno", "prodno" },
                 { "Cartype", "cartype" },
