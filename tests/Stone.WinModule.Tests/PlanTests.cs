@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Gm_WMS.DataAccess.DataService;
@@ -99,8 +98,7 @@ namespace Stone.WinModule.Tests
             frm.btnSerach.PerformClick();
             Assert.Equal(new[] { "CM1:2", "CM2:1" }, frm.dgrdLeft.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CarModelCode"].Value + ":" + r.Cells["c"].Value));
 
-            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(frm.dgrdLeft, new object[] { new DataGridViewCellEventArgs(0, 0) });
+            Ui.DoubleClick(frm.dgrdLeft, 0);
             Assert.Equal(new[] { "A1", "A2" }, frm.dgrdView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["productionNumber"].Value.ToString()));
 
             var seen = Ui.Answer(Ui.Yes, Ui.Ok);
