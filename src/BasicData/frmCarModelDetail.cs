@@ -29,7 +29,7 @@ namespace Stone.WinModule.BasicData
 
         public override bool GetData()
         {
-            if (!MyValidator.IsEmpty(txtCode, "编号")) return false;
+            if (!MyValidator.IsEmpty(txtCode, label1.Text.TrimEnd('：'))) return false;
             if (!MyValidator.IsEmpty(txtName, "名称")) return false;
             base.GetData();
             drData["Code"] = MyStrings.GetString(txtCode.Text.Trim());

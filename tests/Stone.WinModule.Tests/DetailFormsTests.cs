@@ -59,6 +59,7 @@ namespace Stone.WinModule.Tests
         [InlineData("Part_ValidityDays", "Code=X1;ValidityDays=x", "有效天数 必须是数字！")]
         [InlineData("ProdnoRule1", "cartype=W206;code=c1;value=v1;sort=x", "排序号 必须是数字！")]
         [InlineData("ColorPart", "Code=X1", "颜色 不能为空！")]
+        [InlineData("FGPartSuffix", "Name=左", "后缀 不能为空！")]
         public void RefusesNonNumericAndEmpty(string type, string fields, string message)
         {
             F_Base fb = Fresh(type);
