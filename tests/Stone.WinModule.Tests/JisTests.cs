@@ -98,7 +98,7 @@ namespace Stone.WinModule.Tests
 
         static string PdfText(string file)
         {
-            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
+            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -") { RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8, UseShellExecute = false };
             using (Process p = Process.Start(info))
             {
                 string text = p.StandardOutput.ReadToEnd();

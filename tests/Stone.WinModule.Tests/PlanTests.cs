@@ -59,7 +59,7 @@ namespace Stone.WinModule.Tests
 
         static string PdfText(string file)
         {
-            Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -") { RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8, UseShellExecute = false });
             string text = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return text;
