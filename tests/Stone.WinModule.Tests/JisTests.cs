@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Gm_WMS.DataAccess.DataService;
 using Stone.WinModule.JisData;
@@ -79,34 +76,6 @@ namespace Stone.WinModule.Tests
             Ui.Find<ComboBox>(f, "txtState").SelectedIndex = state == "未打印" ? 0 : 1;
         }
 
-        static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-
-        static string[] PdfFiles() { return Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf") : new string[0]; }
-
-        /// <summary>Texts of the PDFs not in `before` that hold `hold`, waiting for `count` of them.</summary>
-        static List<string> Pdfs(string[] before, string hold, int count)
-        {
-            List<string> texts = new List<string>();
-            for (int i = 0; i < 120 && texts.Count < count; i++)
-            {
-                Thread.Sleep(500);
-                texts = PdfFiles().Except(before).Select(PdfText).Where(t => t.Contains(hold)).ToList();
-            }
-            Thread.Sleep(1000);   // a sheet too many would show by now
-            return PdfFiles().Except(before).Select(PdfText).Where(t => t.Contains(hold)).ToList();
-        }
-
-        static string PdfText(string file)
-        {
-            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -") { RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8, UseShellExecute = false };
-            using (Process p = Process.Start(info))
-            {
-                string text = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return text;
-            }
-        }
-
         [Fact]
         public void PrintGivesFullBoxATaskNumberPerDayAndAddress()
         {
@@ -117,7 +86,7 @@ namespace Stone.WinModule.Tests
                 "门板" + DateTime.Now.AddDays(-1).ToString("yyyyMMdd") + "1", "门板" + Today + "2", "地毯" + Today + "1");
             frmAJIS f = Open("门板 104");
             Assert.Null(Button(f, "错误处理"));
-            string[] t0 = PdfFiles();
+            string[] t0 = Ui.PdfFiles();
             ClickRow(f, 0);
             Assert.Equal(4, f.dgrdView.SelectedRows.Count);
             Click(f, "打印序列单");
@@ -130,7 +99,7 @@ namespace Stone.WinModule.Tests
             State(f, "已打印");
             Assert.Equal(4, f.dgrdView.Rows.Count);
 
-            List<string> sheets = Pdfs(t0, tag, 4);
+            List<string> sheets = Ui.Pdfs(t0, tag, 4);
             Assert.Equal(4, sheets.Count);
             foreach (string pos in new[] { "FL", "FR", "RL", "RR" })
             {
@@ -169,14 +138,14 @@ namespace Stone.WinModule.Tests
             Ui.ResetDb();
             Seed(4);
             frmAJIS f = Open("门板 104");
-            string[] t0 = PdfFiles();
+            string[] t0 = Ui.PdfFiles();
             ClickRow(f, 0);
             Click(f, "打印序列单");
-            Assert.Equal(4, Pdfs(t0, tag, 4).Count);
+            Assert.Equal(4, Ui.Pdfs(t0, tag, 4).Count);
 
             State(f, "已打印");
             Select(f, 0);
-            string[] t1 = PdfFiles();
+            string[] t1 = Ui.PdfFiles();
             List<string> seen = Ui.Answer(d =>
             {
                 CheckedListBox list = ((frmRePrint)d).chkList;
@@ -186,7 +155,7 @@ namespace Stone.WinModule.Tests
             });
             Click(f, "补打序列单");
             Assert.Equal(new[] { "补打序列单 " + Today + "1001" }, seen);
-            List<string> sheets = Pdfs(t1, tag, 2);
+            List<string> sheets = Ui.Pdfs(t1, tag, 2);
             Assert.Equal(2, sheets.Count);
             Assert.Contains(sheets, t => t.Contains("FL" + tag + "4") && t.Contains(Today + "1001"));
             Assert.Contains(sheets, t => t.Contains("RR" + tag + "4") && t.Contains(Today + "1001"));
@@ -246,10 +215,10 @@ namespace Stone.WinModule.Tests
             Assert.Equal("装箱数：2", Button(f, "装箱数").Text);
             Assert.Equal(new[] { "1046_001:4", "1046_002:2" }, Rows("select [Code],[Value] from [t_Sys_Appconfig] where [Code] like '1046%' order by [Code]"));
 
-            string[] t0 = PdfFiles();
+            string[] t0 = Ui.PdfFiles();
             ClickRow(f, 0);
             Click(f, "打印序列单");
-            List<string> sheets = Pdfs(t0, tag, 1);
+            List<string> sheets = Ui.Pdfs(t0, tag, 1);
             Assert.Single(sheets);
             Assert.Contains("后毯", sheets[0]);
             Assert.Contains(Today + "2001", sheets[0]);

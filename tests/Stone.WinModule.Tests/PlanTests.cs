@@ -1,9 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Gm_WMS.DataAccess.DataService;
 using Stone.WinModule.ProductionPlan;
@@ -41,28 +39,6 @@ namespace Stone.WinModule.Tests
         static DataTable Query(string sql, params object[] values)
         {
             return new LocalDBService().Exec_DataSet(sql, values).Tables[0];
-        }
-
-        /// <summary>Texts of PDFs printed since `since` that hold `needle`, waiting for the expected count.</summary>
-        static string[] Pdfs(DateTime since, string needle, int count)
-        {
-            string[] found = new string[0];
-            for (int i = 0; i < 120 && found.Length < count; i++)
-            {
-                Thread.Sleep(500);
-                if (!Directory.Exists("/root/PDF")) continue;
-                found = Directory.GetFiles("/root/PDF", "*.pdf").Where(f => File.GetLastWriteTime(f) >= since)
-                    .Select(PdfText).Where(t => t.Contains(needle)).ToArray();
-            }
-            return found;
-        }
-
-        static string PdfText(string file)
-        {
-            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -") { RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8, UseShellExecute = false });
-            string text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return text;
         }
 
         static frmAssemble OpenAssemble(frmMain main, bool printed)
@@ -139,12 +115,12 @@ namespace Stone.WinModule.Tests
             string bill = Bill(0);
             frmMain main = new frmMain();
             frmAssemble frm = OpenAssemble(main, false);
-            DateTime since = DateTime.Now.AddSeconds(-2);
+            string[] before = Ui.PdfFiles();
             var seen = Ui.Answer(Ui.Yes);
             Click(frm, "打印序列单");
             Assert.Equal(new[] { "是否要打印 " + bill + " ?" }, seen);
 
-            string pdf = Pdfs(since, bill, 1).Single();
+            string pdf = Ui.Pdfs(before, bill, 1).Single();
             Assert.True(pdf.IndexOf(bill + "P2") >= 0 && pdf.IndexOf(bill + "P2") < pdf.IndexOf(bill + "P1"), pdf);
             Assert.Equal(0, frm.dgrdView.Rows.Count);
             Assert.Equal(2, Query("select * from t_JIS_Assemble where IsPrint=1 and PrintTime is not null").Rows.Count);
@@ -176,11 +152,11 @@ namespace Stone.WinModule.Tests
             string bill = Bill(isPrint);
             frmMain main = new frmMain();
             frmAssemble frm = OpenAssemble(main, isPrint == 1);
-            DateTime since = DateTime.Now.AddSeconds(-2);
+            string[] before = Ui.PdfFiles();
             var seen = isPrint == 1 ? Ui.Answer(Ui.Yes) : Ui.Answer(Ui.Yes, Ui.Ok);
             Click(frm, "补打序列单");
             if (isPrint == 1)
-                Assert.Contains(bill + "P2", Pdfs(since, bill, 1).Single());
+                Assert.Contains(bill + "P2", Ui.Pdfs(before, bill, 1).Single());
             else
                 Assert.Equal(new[] { "是否要补打 " + bill + " ?", "单据 " + bill + " 未打印，不能补打" }, seen);
             main.Close();
@@ -193,13 +169,13 @@ namespace Stone.WinModule.Tests
             string pn = Bill(1) + "P1";
             frmMain main = new frmMain();
             frmAssemble frm = OpenAssemble(main, true);
-            DateTime since = DateTime.Now.AddSeconds(-2);
+            string[] before = Ui.PdfFiles();
             var seen = Ui.Answer(Ui.Yes);
             Click(frm, "补打标签和装配单");
             Assert.Equal(new[] { "是否要补打选择的记录？" }, seen);
 
-            string[] pdfs = Pdfs(since, pn, 2);
-            Assert.Equal(2, pdfs.Length);
+            List<string> pdfs = Ui.Pdfs(before, pn, 2);
+            Assert.Equal(2, pdfs.Count);
             Assert.Contains(pdfs, t => t.Contains("IT1") && t.Contains("CM1") && !t.Contains("插单"));
             Assert.Contains(pdfs, t => t.Contains("SUBIT1") && t.Contains("卡扣") && !t.Contains("插单"));
             main.Close();
@@ -213,15 +189,15 @@ namespace Stone.WinModule.Tests
             new LocalDBService().Exec_NonQuery("update t_JIS_Assemble set IsAssemble=1, IsCheck=1, IsOnline=1");
             frmMain main = new frmMain();
             frmAssemble frm = OpenAssemble(main, true);
-            DateTime since = DateTime.Now.AddSeconds(-2);
+            string[] before = Ui.PdfFiles();
             var seen = Ui.Answer(Ui.Yes, Ui.Ok);
             Click(frm, "插单");
             Assert.Equal(new[] { "是否要插单选择的记录？", pn + " 插单完成" }, seen);
 
             DataRow dr = Query("select * from t_JIS_Assemble where productionNumber=@p0", pn).Rows[0];
             Assert.Equal("1,1,0,0,0", string.Join(",", new[] { "IsInsert", "IsScan", "IsAssemble", "IsCheck", "IsOnline" }.Select(c => dr[c])));
-            string[] pdfs = Pdfs(since, pn, 2);
-            Assert.Equal(2, pdfs.Length);
+            List<string> pdfs = Ui.Pdfs(before, pn, 2);
+            Assert.Equal(2, pdfs.Count);
             Assert.All(pdfs, t => Assert.Contains("插单", t));
             main.Close();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,8 +11,9 @@ using System.Windows.Forms;
 namespace Stone.WinModule.Tests
 {
     /// <summary>
-    /// Test helpers: a fresh database, the main window's menu, and answers to modal dialogs
-    /// (a WinForms timer ticks inside the modal loop and acts on the dialog as a user would).
+    /// Test helpers: a fresh database, the main window's menu, answers to modal dialogs
+    /// (a WinForms timer ticks inside the modal loop and acts on the dialog as a user would),
+    /// and the sheets printed to the PDF printer.
     /// </summary>
     public static class Ui
     {
@@ -104,6 +106,34 @@ namespace Stone.WinModule.Tests
             dgv.Rows[row].Selected = true;
             typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, row) });
+        }
+
+        static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+
+        public static string[] PdfFiles() { return Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf") : new string[0]; }
+
+        /// <summary>Texts of the PDFs not in `before` that hold `hold`, waiting for `count` of them.</summary>
+        public static List<string> Pdfs(string[] before, string hold, int count)
+        {
+            List<string> texts = new List<string>();
+            for (int i = 0; i < 120 && texts.Count < count; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                texts = PdfFiles().Except(before).Select(PdfText).Where(t => t.Contains(hold)).ToList();
+            }
+            System.Threading.Thread.Sleep(1000);   // a sheet too many would show by now
+            return PdfFiles().Except(before).Select(PdfText).Where(t => t.Contains(hold)).ToList();
+        }
+
+        static string PdfText(string file)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -") { RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8, UseShellExecute = false };
+            using (Process p = Process.Start(info))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text;
+            }
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
