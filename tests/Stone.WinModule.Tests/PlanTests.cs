@@ -81,17 +81,29 @@ namespace Stone.WinModule.Tests
             frm.tlbRelease.PerformClick();
             Assert.Equal(new[] { "是否要发布 2 条记录？", "发布成功" }, seen);
 
+            // The released rows are still shown: a second 发布 of them is refused and rolls back.
+            seen = Ui.Answer(Ui.Yes, Ui.Ok);
+            frm.tlbRelease.PerformClick();
+            Assert.Equal(new[] { "是否要发布 2 条记录？", "计划已发布，请重新查询" }, seen);
+            Assert.Equal("1", Query("select [Value] from t_BillNo").Rows[0][0].ToString());
+
             frm.btnSerach.PerformClick();
             Assert.Equal(new[] { "CM2" }, frm.dgrdLeft.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CarModelCode"].Value.ToString()));
 
             string bill = DateTime.Now.ToString("yyyyMMdd") + "001";
             Assert.Equal(new[] { "A1:I1:" + bill + ":0", "A2:I2:" + bill + ":0" }, Query("select * from t_JIS_Assemble order by ID").Rows.Cast<DataRow>()
                 .Select(r => r["productionNumber"] + ":" + r["itemNumber"] + ":" + r["BillNo"] + ":" + r["IsPrint"]));
-            Assert.Equal(new[] { "I1", "S1", "I2" }, Query("select itemNumber from t_JIS_List where BillNo=@p0 order by ID", bill).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "I1", "S1", "I2" }, Query("select itemNumber from t_JIS_List order by ID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal(new[] { "X3", "I3", "S3" }, Query("select itemNumber from t_Edi_Planned order by ID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
 
+            Ui.DoubleClick(frm.dgrdLeft, 0);
+            seen = Ui.Answer(Ui.Yes, Ui.Ok);
+            frm.tlbRelease.PerformClick();
+            Assert.Equal(new[] { "是否要发布 1 条记录？", "发布成功" }, seen);
+
             frmAssemble list = Ui.Open<frmAssemble>(main, "生产计划", "装配单");
-            Assert.Equal(new[] { bill, bill }, list.dgrdView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["BillNo"].Value.ToString()));
+            Assert.Equal(new[] { "A1:" + bill, "A2:" + bill, "B1:" + bill.Remove(8) + "002" }, list.dgrdView.Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["productionNumber"].Value + ":" + r.Cells["BillNo"].Value).OrderBy(x => x));
             main.Close();
         }
 

@@ -14,7 +14,8 @@ namespace Stone.WinBiz.ProductionPlan
     {
         /// <summary>
         /// 在一个事务中发布：单据号为 yyyyMMdd + 当天 3 位流水号；dtMajor 每行写一行 t_JIS_Assemble，
-        /// dtAll 写入零件清单 t_JIS_List，并从 t_Edi_Planned 中删除 dtAll 的行。
+        /// dtAll 写入零件清单 t_JIS_List，并从 t_Edi_Planned 中删除 dtAll 的行；
+        /// 某行已不在 t_Edi_Planned 中（已发布过）时整个发布回滚。
         /// </summary>
         public static void ReleasePlan(DataTable dtMajor, DataTable dtAll)
         {
@@ -59,7 +60,8 @@ namespace Stone.WinBiz.ProductionPlan
                     drNew["BillNo"] = BillNo;
                     list.Add(drNew);
 
-                    db.Exec_NonQuery("delete from [t_Edi_Planned] where [ID]=@p0", dr["ID"]);
+                    if (db.Exec_NonQuery("delete from [t_Edi_Planned] where [ID]=@p0", dr["ID"]) == 0)
+                        throw new Exception("计划已发布，请重新查询");
                 }
 
                 db.Commit();
