@@ -32,10 +32,8 @@ namespace Stone.WinModule
 
             ToolStripMenuItem menu = AddMenu("基础数据");
             AddItem(menu, "存货档案", delegate { OpenList(new frmProduct(), new F_Product()); });
-            AddItem(menu, "单位", delegate { OpenList(new frmUnit(), new F_Unit()); });
             AddItem(menu, "颜色", delegate { OpenList(new frmColor(), new F_Color()); });
             AddItem(menu, "车型", delegate { OpenList(new frmCarModel(), new F_CarModel()); });
-            AddItem(menu, "亮灯库位", delegate { OpenList(new frmLocation(), new F_Location()); });
             AddItem(menu, "员工", delegate { OpenList(new frmBaseMain(), new F_Emp()); });
             AddItem(menu, "模块对照", delegate { OpenList(new frmModunoAM(), new F_ModunoAM()); });
             AddItem(menu, "模块A", delegate { OpenList(new frmModunoMBase(), new F_ModunoABase()); });
