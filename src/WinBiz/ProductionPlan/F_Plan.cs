@@ -31,13 +31,7 @@ namespace Stone.WinBiz.ProductionPlan
                 DataTable dtAssemble = assemble.Table;
                 foreach (DataRow dr in dtMajor.Rows)
                 {
-                    DataRow drNew = dtAssemble.NewRow();
-                    foreach (DataColumn col in dtMajor.Columns)
-                    {
-                        if (col.ColumnName != "ID" && dtAssemble.Columns.Contains(col.ColumnName))
-                            drNew[col.ColumnName] = dr[col];
-                    }
-                    drNew["BillNo"] = BillNo;
+                    DataRow drNew = NewBillRow(dtAssemble, dr, BillNo);
                     drNew["IsPrint"] = 0;
                     drNew["IsAssemble"] = 0;
                     drNew["IsInsert"] = 0;
@@ -51,14 +45,7 @@ namespace Stone.WinBiz.ProductionPlan
                 DataTable dtList = list.Table;
                 foreach (DataRow dr in dtAll.Rows)
                 {
-                    DataRow drNew = dtList.NewRow();
-                    foreach (DataColumn col in dtAll.Columns)
-                    {
-                        if (col.ColumnName != "ID" && dtList.Columns.Contains(col.ColumnName))
-                            drNew[col.ColumnName] = dr[col];
-                    }
-                    drNew["BillNo"] = BillNo;
-                    list.Add(drNew);
+                    list.Add(NewBillRow(dtList, dr, BillNo));
 
                     if (db.Exec_NonQuery("delete from [t_Edi_Planned] where [ID]=@p0", dr["ID"]) == 0)
                         throw new Exception("计划已发布，请重新查询");
@@ -75,6 +62,21 @@ namespace Stone.WinBiz.ProductionPlan
             {
                 db.EndTrans();
             }
+        }
+
+        /// <summary>
+        /// target 的新行：取 source 中同名的列（ID 除外），BillNo 为本次单据号
+        /// </summary>
+        private static DataRow NewBillRow(DataTable target, DataRow source, string BillNo)
+        {
+            DataRow drNew = target.NewRow();
+            foreach (DataColumn col in source.Table.Columns)
+            {
+                if (col.ColumnName != "ID" && target.Columns.Contains(col.ColumnName))
+                    drNew[col.ColumnName] = source[col];
+            }
+            drNew["BillNo"] = BillNo;
+            return drNew;
         }
     }
 }
