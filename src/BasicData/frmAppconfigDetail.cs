@@ -43,6 +43,7 @@ namespace Stone.WinModule.BasicData
             {
                 txtCode.Text = drData["Code"].ToString();
                 txtValue.Text = drData["Value"].ToString();
+                return true;
             }
             return false;
         }

@@ -83,6 +83,7 @@ namespace Stone.WinModule.BasicData
                 txtFeature.Text = drData["Feature"].ToString();
                 txtBarCode.Text = drData["BarCode"].ToString();
                 txtSort.Text = drData["Sort"].ToString();
+                return true;
             }
             return false;
         }

@@ -43,6 +43,7 @@ namespace Stone.WinModule.BasicData
             {
                 txtCode.Text = drData["Code"].ToString();
                 txtName.Text = drData["Name"].ToString();
+                return true;
             }
             return false;
         }

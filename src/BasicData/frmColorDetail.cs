@@ -47,6 +47,7 @@ namespace Stone.WinModule.BasicData
                 txtCode.Text = drData["Code"].ToString();
                 txtName.Text = drData["Name"].ToString();
                 txtMemo.Text = drData["Memo"].ToString();
+                return true;
             }
             return false;
         }

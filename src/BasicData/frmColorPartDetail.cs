@@ -87,6 +87,7 @@ namespace Stone.WinModule.BasicData
             {
                 txtColorCode.Text = drData["ColorCode"].ToString();
                 txtCode.Text = drData["Code"].ToString();
+                return true;
             }
             return false;
         }

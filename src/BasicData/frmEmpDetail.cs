@@ -56,6 +56,7 @@ namespace Stone.WinModule.BasicData
                 this.txtCode.Text = drData["Code"].ToString();
                 this.txtName.Text = drData["Name"].ToString();
                 this.txtMemo.Text = drData["Memo"].ToString();
+                return true;
             }
             return false;
         }

@@ -381,6 +381,7 @@ namespace Stone.WinModule.BasicData
                 // value.
                 this.txtVoided.Checked = Convert.ToBoolean(this.drData["Voided"]);
                 this.txtProdno.Text = this.drData["Prodno"].ToString();
+                return true;
             }
             return false;
         }

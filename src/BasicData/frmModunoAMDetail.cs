@@ -174,6 +174,7 @@ namespace Stone.WinModule.BasicData
                 // Convert.ToBoolean throws InvalidCastException on DBNull, so Voided must hold a
                 // value.
                 this.txtVoided.Checked = Convert.ToBoolean(this.drData["Voided"]);
+                return true;
             }
             return false;
         }

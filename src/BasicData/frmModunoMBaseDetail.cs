@@ -70,6 +70,7 @@ namespace Stone.WinModule.BasicData
                 this.txtCartype.Text = this.drData["Cartype"].ToString();
                 this.txtDescription.Text = this.drData["Description"].ToString();
                 this.txtVoided.Checked = Convert.ToBoolean(this.drData["Voided"]);
+                return true;
             }
             return false;
         }

@@ -53,6 +53,7 @@ namespace Stone.WinModule.BasicData
                 txtChildCode.Text = drData["ChildCode"].ToString();
                 txtQty.Text = drData["Qty"].ToString();
                 txtMemo.Text = drData["Memo"].ToString();
+                return true;
             }
             return false;
         }

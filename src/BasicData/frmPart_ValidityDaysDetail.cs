@@ -67,6 +67,7 @@ namespace Stone.WinModule.BasicData
             {
                 txtCode.Text = drData["Code"].ToString();
                 txtValidityDays.Text = drData["ValidityDays"].ToString();
+                return true;
             }
             return false;
         }

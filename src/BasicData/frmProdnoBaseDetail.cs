@@ -50,6 +50,7 @@ namespace Stone.WinModule.BasicData
                 txtCartype.Text = drData["Cartype"].ToString();
                 txtDescription.Text = drData["Description"].ToString();
                 txtVoided.Checked = Convert.ToBoolean(drData["Voided"]);
+                return true;
             }
             return false;
         }

@@ -86,6 +86,7 @@ namespace Stone.WinModule.BasicData
                 txtValue.Text = drData["value"].ToString();
                 txtGroups.Text = drData["groups"].ToString();
                 txtSort.Text = drData["sort"].ToString();
+                return true;
             }
             return false;
         }

@@ -68,6 +68,7 @@ namespace Stone.WinModule.BasicData
                     txtUnitCode.Focus();
                     txtUnitCode.SelectAll();
                 }
+                frm.Dispose();
 
             }
             catch (Exception err)
@@ -91,6 +92,7 @@ namespace Stone.WinModule.BasicData
                     txtColorCode.Focus();
                     txtColorCode.SelectAll();
                 }
+                frm.Dispose();
             }
             catch (Exception err)
             {
@@ -113,6 +115,7 @@ namespace Stone.WinModule.BasicData
                     txtCarModelCode.Focus();
                     txtCarModelCode.SelectAll();
                 }
+                frm.Dispose();
             }
             catch (Exception err)
             {
@@ -183,6 +186,7 @@ namespace Stone.WinModule.BasicData
                 txtLocationCode.Text = drData["LocationCode"].ToString();
                 txtExclude.Text = drData["Exclude"].ToString();
                 txtTubeSensor.Text = drData["TubeSensor"].ToString();
+                return true;
 
             }
             return false;

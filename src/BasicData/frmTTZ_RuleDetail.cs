@@ -38,6 +38,7 @@ namespace Stone.WinModule.BasicData
                 this.txtCartype.Text = drData["cartype"].ToString();
                 this.txtName.Text = drData["Name"].ToString();
                 this.txtMemo.Text = drData["Memo"].ToString();
+                return true;
             }
             return false;
         }

@@ -82,11 +82,12 @@ namespace Stone.WinModule.Tests
 
             frm.dgrdView.Rows[0].Selected = true;
             string viewed = null;
-            bool okEnabled = true;
-            Ui.Answer(d => { viewed = Fill(d, fill, true); okEnabled = ((frmBaseMainDetail)d).btnOK.Enabled; d.Close(); });
+            bool okEnabled = true, loaded = false;
+            Ui.Answer(d => { viewed = Fill(d, fill, true); okEnabled = ((frmBaseMainDetail)d).btnOK.Enabled; loaded = ((frmBaseMainDetail)d).SetData(); d.Close(); });
             frm.tlbView.PerformClick();
             Assert.Equal(fill, viewed);
             Assert.False(okEnabled);
+            Assert.True(loaded);
 
             string shown = null;
             Ui.Answer(d => { shown = Fill(d, fill, true); Fill(d, edit); Save(d); });

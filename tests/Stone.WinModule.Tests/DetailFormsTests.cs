@@ -40,6 +40,7 @@ namespace Stone.WinModule.Tests
 
             f = Open(fb, row);
             foreach (string[] p in Pairs(fields)) Assert.Equal(p[1], Shown(f, p[0]));
+            Assert.True(f.SetData());
             Fill(f, edit);
             DataRow edited = Ok(f, fb);
             Assert.Equal(row["ID"], edited["ID"]);
