@@ -256,9 +256,10 @@ namespace Stone.WinModule.JisData
 
         void btnSetPackage_Click(object sender, EventArgs e)
         {
+            frmPackageQty frm = null;
             try
             {
-                frmPackageQty frm = new frmPackageQty();
+                frm = new frmPackageQty();
                 frm.txtPackageQty.Text = PackageQty.ToString();
                 if (frm.ShowDialog() ==  DialogResult.OK)
                 {
@@ -282,11 +283,14 @@ namespace Stone.WinModule.JisData
                     // was stored.
                     GetPackage();
                 }
-                frm.Dispose();
             }
             catch (Exception ex)
             {
                 MyMessageBox.ShowErrorMessage(ex.Message);
+            }
+            finally
+            {
+                if (frm != null) frm.Dispose();
             }
         }
 
@@ -402,6 +406,7 @@ namespace Stone.WinModule.JisData
                         }
                     }
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {

@@ -112,12 +112,12 @@ namespace Stone.WinModule.ProductionPlan
         #region -- Functions (辅助函数) --
         /// <summary>
         /// The time part is literal text, so the range covers whole days. With D1 = D2 = one date,
-        /// it runs from that date 00:00:00 to 23:59:59.
+        /// it runs from that date 00:00:00 up to the next midnight.
         /// </summary>
         private void UpdateLeft()
         {
             string wheretime = txtD1.Value.ToString("yyyy-MM-dd 00:00:00");
-            string wheretime2 = txtD2.Value.ToString("yyyy-MM-dd 23:59:59");
+            string wheretime2 = txtD2.Value.AddDays(1).ToString("yyyy-MM-dd 00:00:00");
 
                 // The station and part-type filters must match UpdateGrid's, or the counts here
                 // will disagree with the detail rows.
@@ -127,7 +127,7 @@ namespace Stone.WinModule.ProductionPlan
                 COUNT(*) as c
 
                 from t_Edi_Planned
-                where IsMajor=1 and time>='" + wheretime + @"' and time<='" + wheretime2 + @"' and [lineStationCode]='D3ASJIS01'  and [PartType]='02'
+                where IsMajor=1 and time>='" + wheretime + @"' and time<'" + wheretime2 + @"' and [lineStationCode]='D3ASJIS01'  and [PartType]='02'
                 group by CarModelCode
                 order by CarModelCode asc
             ";
@@ -140,7 +140,7 @@ namespace Stone.WinModule.ProductionPlan
 
             MyGridViewStyle.GetGridViewState(this.dgrdView, this.Text);
 
-            MyGridViewStyle.SetDataGridRowNumber(dgrdView);
+            MyGridViewStyle.SetDataGridRowNumber(dgrdLeft);
             // Counts model groups, not planned rows.
             this.lblStateRecord.Text = "记录数：" + ds.Tables[0].Rows.Count;
         }
@@ -152,7 +152,7 @@ namespace Stone.WinModule.ProductionPlan
         private void UpdateGrid()
         {
             string wheretime = txtD1.Value.ToString("yyyy-MM-dd 00:00:00");
-            string wheretime2 = txtD2.Value.ToString("yyyy-MM-dd 23:59:59");
+            string wheretime2 = txtD2.Value.AddDays(1).ToString("yyyy-MM-dd 00:00:00");
 
                 string strSql = @"
                 select 
@@ -168,13 +168,13 @@ namespace Stone.WinModule.ProductionPlan
                 CarModelCode
 
                 from t_Edi_Planned
-                where IsMajor=1 and [CarModelCode]='" + CarModelCode.Replace("'", "''") + @"' and time>='" + wheretime + @"' and time<='" + wheretime2 + @"' and [lineStationCode]='D3ASJIS01' and [PartType]='02'
+                where IsMajor=1 and [CarModelCode]='" + CarModelCode.Replace("'", "''") + @"' and time>='" + wheretime + @"' and time<'" + wheretime2 + @"' and [lineStationCode]='D3ASJIS01' and [PartType]='02'
                 order by assemblyDate asc
             ";
 
             dtData = F_EDI.GetData(strSql).Tables[0];
 
-            strSql = "select * from t_Edi_Planned where [CarModelCode]='" + CarModelCode.Replace("'", "''") + "' and time>='" + wheretime + "' and time<='" + wheretime2 + "' and [lineStationCode]='D3ASJIS01' and [PartType]='02' order by assemblyDate asc";
+            strSql = "select * from t_Edi_Planned where [CarModelCode]='" + CarModelCode.Replace("'", "''") + "' and time>='" + wheretime + "' and time<'" + wheretime2 + "' and [lineStationCode]='D3ASJIS01' and [PartType]='02' order by assemblyDate asc";
 
             dtAll = F_EDI.GetData(strSql).Tables[0];
 

@@ -106,6 +106,7 @@ namespace Stone.WinModule.Quality
                 // selections. A new scan therefore never submits with the earlier choices, and a
                 // failed scan leaves no part pending.
                 Clear();
+                this.lblMsg.InnerHtml = "&nbsp;";
                 this.BarCode = this.txtBarCode.GetAttribute("value").Trim();
                 if (this.BarCode == "") throw new Exception("条码不能为空");
 
@@ -186,6 +187,7 @@ namespace Stone.WinModule.Quality
                 row = t_Quality.Add(row);
 
                 txtBarCode.SetAttribute("value", "");
+                this.lblMsg.InnerHtml = "&nbsp;";
                 // Clear also stops the countdown, so no automatic submit follows.
                 Clear();
 
@@ -247,6 +249,7 @@ namespace Stone.WinModule.Quality
                 row = t_Quality.Add(row);
 
                 txtBarCode.SetAttribute("value", "");
+                this.lblMsg.InnerHtml = "&nbsp;";
                 Clear();
             }
             catch (Exception ex)

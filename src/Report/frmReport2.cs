@@ -70,15 +70,15 @@ namespace Stone.WinModule.Report
             // day. Days with no scans have no row rather than a zero row.
             string sql = @"
                 select CONVERT(varchar(100), AddTime, 23) as Date, ISNULL(SUM(Qty), 0) as Qty from t_BarCode
-                WHERE [AddTime] >= '{0}' and [AddTime] <= '{1}'
+                WHERE [AddTime] >= '{0}' and [AddTime] < '{1}'
                 group by CONVERT(varchar(100), AddTime, 23)
                 order by [Date] asc
             ";
 
-            // The start is pinned to midnight and the end to 23:59:59, so both picked days count
-            // in full. Picking the same day twice still covers that whole day.
+            // The start is pinned to midnight and the end to the midnight after the end day, so both
+            // picked days count in full. Picking the same day twice still covers that whole day.
             string d1 = txtD1.Value.ToString("yyyy-MM-dd 00:00:00");
-            string d2 = txtD2.Value.ToString("yyyy-MM-dd 23:59:59");
+            string d2 = txtD2.Value.AddDays(1).ToString("yyyy-MM-dd 00:00:00");
 
             sql = string.Format(sql, d1, d2);
 
