@@ -128,7 +128,7 @@ namespace Stone.WinModule.BasicData
             this.Controls.Add(this.label2);
             this.Controls.Add(this.txtName);
             this.Name = "frmEmpDetail";
-            this.Load += new System.EventHandler(this.frmColorDetail_Load);
+            this.Load += new System.EventHandler(this.frmEmpDetail_Load);
             this.Controls.SetChildIndex(this.btnOK, 0);
             this.Controls.SetChildIndex(this.txtName, 0);
             this.Controls.SetChildIndex(this.btnClose, 0);

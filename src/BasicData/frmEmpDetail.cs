@@ -23,7 +23,7 @@ namespace Stone.WinModule.BasicData
         #endregion
 
         #region Event
-        private void frmColorDetail_Load(object sender,EventArgs e) {
+        private void frmEmpDetail_Load(object sender,EventArgs e) {
         }
         #endregion
         #region Override

@@ -222,7 +222,7 @@ namespace Stone.WinModule.Report
             this.Name = "frmReport2";
             this.TabText = "按时间统计";
             this.Text = "按时间统计";
-            this.Load += new System.EventHandler(this.frmReport1_Load);
+            this.Load += new System.EventHandler(this.frmReport2_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgrdView)).EndInit();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

@@ -19,7 +19,7 @@ namespace Stone.WinModule.Report
             // The range opens one month back, so the first load shows the last month up to today.
             txtD1.Value = DateTime.Now.AddMonths(-1);
         } 
-        private void frmReport1_Load(object sender, EventArgs e)
+        private void frmReport2_Load(object sender, EventArgs e)
         {
             try
             {
