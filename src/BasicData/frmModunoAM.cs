@@ -40,8 +40,8 @@ namespace Stone.WinModule.BasicData
             this.imageList.Images.SetKeyName(2, "(15,37).png");
             this.imageList.Images.SetKeyName(3, "(24,13).png");
             base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.ClientSize = new Size(0x371, 0x232);
-            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            base.ClientSize = new Size(881, 562);
+            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             base.Name = "frmModunoAM";
             this.Load += new EventHandler(this.frmModunoAM_Load);
             base.ResumeLayout(false);
