@@ -172,7 +172,7 @@ namespace Stone.WinModule.Assembling
                 }
                 else
                 {
-                    throw new Exception(string.Format("只有第1工位需要扫描"));
+                    throw new Exception("只有第1工位需要扫描");
                 }
 
                 this.txtBarCode.Text = "";
@@ -202,12 +202,12 @@ namespace Stone.WinModule.Assembling
                 }
                 else
                 {
-                    throw new Exception(string.Format("扫描的生产号不正确"));
+                    throw new Exception("扫描的生产号不正确");
                 }
             }
             else
             {
-                throw new Exception(string.Format("当前工位上没有订单"));
+                throw new Exception("当前工位上没有订单");
             }
         }
 

@@ -135,7 +135,7 @@ namespace Stone.WinModule.JisData
                 // Only the highest TaskNo at this address may be cancelled. The counter is rolled
                 // back, so the next print reuses this number. Cancelling an earlier one would let
                 // a later print issue a number that already exists.
-                if (taskNo.ToString().Trim() != dtMaxASg.Rows[0]["c"].ToString().Trim())
+                if (taskNo.Trim() != dtMaxASg.Rows[0]["c"].ToString().Trim())
                     throw new Exception(string.Format("只能取消最后一个序列单 {0}", dtMaxASg.Rows[0]["c"]));
                 //回滚计数器
                 F_BillNo.CancelBillNo(db, taskType);
@@ -690,7 +690,6 @@ namespace Stone.WinModule.JisData
         /// <param name="dtData"></param>
         private bool IsContinue(EntityBase t_AJIS, DataTable dtData)
         {
-            bool isSucceed = false;
             //判断是否连续
             bool isContinue = true;
             //判断已打印中的最大序列号，
@@ -748,8 +747,7 @@ namespace Stone.WinModule.JisData
                 // A gap always ends in an exception, so this method only ever returns true.
                 throw new Exception(curMin + "到" + curMax + "之间不连续");
             }
-            isSucceed = true;
-            return isSucceed;
+            return true;
         }
 
         private void txtState_SelectedIndexChanged(object sender, EventArgs e)
